@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Threading;
 using SQLite;
-using AutoUpdaterDotNET;
 
 namespace SymeDex
 {

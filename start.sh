@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Starts SymeDex: installs what a fresh machine lacks, builds if needed, makes sure the printer
+# (cups-pdf) is there, and runs the program in the working folder that keeps iprda.guru
+# (SYMEDEX_DATA, default ./data). Without a display it starts Xvfb on :99.
+set -e
+cd "$(dirname "$0")"
+. ./.ci/setup.sh
+exe=002_SymeDex/src/bin/Debug/net48/SymeDex.exe
+[ -f "$exe" ] || dotnet build SymeDex.sln
+data=${SYMEDEX_DATA:-$PWD/data}
+mkdir -p "$data"
+cd "$data"
+exec mono "$OLDPWD/$exe" "$@"
