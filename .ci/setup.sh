@@ -5,7 +5,8 @@ if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null || ! command -v 
   DEBIAN_FRONTEND=noninteractive apt-get install -y -q mono-complete xvfb fonts-dejavu-core cups printer-driver-cups-pdf
 fi
 if [ -z "$DISPLAY" ]; then
-  pgrep -x Xvfb >/dev/null || (Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &)
+  [ -e /tmp/.X11-unix/X99 ] || (setsid Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &)
+  for i in $(seq 20); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.5; done
   export DISPLAY=:99
 fi
 pgrep -x cupsd >/dev/null || cupsd

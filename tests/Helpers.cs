@@ -82,7 +82,7 @@ namespace Tests
 
         /// <summary>Raises a protected On... method, as a user's click or key does.</summary>
         protected static void Raise(Control control, string method, EventArgs e) =>
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 
         /// <summary>
         /// Runs the action and closes each message box it shows, returning their texts.

@@ -8,7 +8,8 @@ namespace SymeDex
 {
     /// <summary>
     /// Prints a grid as shown: the title, then the visible columns' headers and each row's cell
-    /// text, page after page, through a print preview from which the user prints.
+    /// text, page after page, through a print preview; the print dialog that follows it sends the
+    /// pages to the printer the user picks (Mono's preview has no working Print button).
     /// </summary>
     public class ClsPrint
     {
@@ -16,6 +17,7 @@ namespace SymeDex
         readonly string title;
         readonly PrintDocument printDocument = new PrintDocument();
         int rowIndex;
+        static readonly StringFormat CellFormat = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.Character };
 
         public ClsPrint(DataGridView grid, string title)
         {
@@ -33,20 +35,32 @@ namespace SymeDex
                 dialog.Document = printDocument;
                 dialog.ShowDialog();
             }
+            using (PrintDialog dialog = new PrintDialog())
+            {
+                dialog.Document = printDocument;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    printDocument.PrintController = new StandardPrintController();
+                    printDocument.Print();
+                }
+            }
         }
 
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Rectangle bounds = e.MarginBounds;
+            // Laid out in points from the margins (given in hundredths of an inch): Mono's printer
+            // graphics take every coordinate as points, whatever the page unit.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            RectangleF bounds = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
             List<DataGridViewColumn> columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-            float scale = (float)bounds.Width / columns.Sum(c => c.Width);
+            float scale = bounds.Width / columns.Sum(c => c.Width);
             using (Font titleFont = new Font(grid.Font.FontFamily, 14, FontStyle.Bold))
             using (Font headerFont = new Font(grid.Font, FontStyle.Bold))
             {
                 float y = bounds.Top;
                 e.Graphics.DrawString(title, titleFont, Brushes.Black, bounds.Left, y);
-                y += titleFont.GetHeight(e.Graphics) * 1.5f;
-                float lineHeight = headerFont.GetHeight(e.Graphics) * 1.4f;
+                y += titleFont.SizeInPoints * 2;
+                float lineHeight = headerFont.SizeInPoints * 1.6f;
                 DrawLine(e.Graphics, columns.Select(c => c.HeaderText), columns, headerFont, bounds.Left, y, scale);
                 y += lineHeight;
                 for (; rowIndex < grid.Rows.Count; rowIndex++)
@@ -72,7 +86,7 @@ namespace SymeDex
             foreach (string text in texts)
             {
                 float width = columns[i++].Width * scale;
-                graphics.DrawString(text, font, Brushes.Black, new RectangleF(x, y, width, font.GetHeight(graphics) * 1.2f));
+                graphics.DrawString(text, font, Brushes.Black, new RectangleF(x, y, width, font.SizeInPoints * 1.6f), CellFormat);
                 x += width;
             }
         }
