@@ -87,7 +87,7 @@ namespace Tests
         /// <summary>
         /// Runs the action and closes each message box it shows, returning their texts.
         /// </summary>
-        protected static List<string> MessagesOf(Action action, Func<bool> until)
+        protected static List<string> MessagesOf(Action action)
         {
             List<string> messages = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -101,11 +101,12 @@ namespace Tests
             };
             timer.Start();
             action();
-            Pump(until);
+            Pump(() => messages.Count > 0);
             timer.Dispose();
             return messages;
         }
 
+        /// <summary>The printed pages, oldest file first, each as its lines of text (words on one baseline).</summary>
         protected List<string> PrintedPages(int files)
         {
             Pump(() => Directory.Exists(PrinterFolder) && Directory.GetFiles(PrinterFolder).Length >= files);
@@ -113,7 +114,9 @@ namespace Tests
             List<string> pages = new List<string>();
             foreach (string file in Directory.GetFiles(PrinterFolder).OrderBy(f => f))
                 using (PdfDocument document = PdfDocument.Open(file))
-                    pages.AddRange(document.GetPages().Select(p => p.Text));
+                    pages.AddRange(document.GetPages().Select(p => string.Join("\n", p.GetWords()
+                        .GroupBy(w => Math.Round(w.Letters[0].StartBaseLine.Y)).OrderByDescending(g => g.Key)
+                        .Select(g => string.Join(" ", g.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text))))));
             return pages;
         }
     }
