@@ -50,6 +50,17 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdateStartsThePortalFlowOnceWithAPendingAccount()
+        {
+            Seed(0, ("AS1", false));
+            ASLASS form = Open();
+            Button update = Find<Button>(form, "btnUpdate");
+            Click(form, "btnUpdate");
+            Pump(() => update.Text == "Processing....");
+            Assert.Equal(new[] { "Processing, Wait.." }, MessagesOf(() => Click(form, "btnUpdate")));
+        }
+
+        [Fact]
         public void LicenceCheckRefusesWithTheConnectionMessage()
         {
             Seed(0);

@@ -267,7 +267,7 @@ namespace SymeDex
                     {
                         MessageBox.Show(Message, "License");
                     };
-                    await Dispatcher.CurrentDispatcher.BeginInvoke(action);
+                    await Dispatcher.CurrentDispatcher.BeginInvoke(action).Task;
                     break;
             }
         }
