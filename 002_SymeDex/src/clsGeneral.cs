@@ -4,6 +4,8 @@ namespace SymeDex
     {
         static readonly string[] Units = { "Zero", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten",
             "Eleven", "Twelve", "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen", "Nineteen" };
+        static readonly int[] Scales = { 10000000, 100000, 1000, 100 };
+        static readonly string[] ScaleNames = { "Crore", "Lakh", "Thousand", "Hundred" };
         static readonly string[] Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
 
         /// <summary>
@@ -15,25 +17,13 @@ namespace SymeDex
             if (number == 0)
                 return Units[0];
             string words = "";
-            if (number / 10000000 > 0)
+            for (int i = 0; i < Scales.Length; i++)
             {
-                words += ConvertNumbertoWords(number / 10000000) + " Crore ";
-                number %= 10000000;
-            }
-            if (number / 100000 > 0)
-            {
-                words += ConvertNumbertoWords(number / 100000) + " Lakh ";
-                number %= 100000;
-            }
-            if (number / 1000 > 0)
-            {
-                words += ConvertNumbertoWords(number / 1000) + " Thousand ";
-                number %= 1000;
-            }
-            if (number / 100 > 0)
-            {
-                words += ConvertNumbertoWords(number / 100) + " Hundred ";
-                number %= 100;
+                if (number / Scales[i] > 0)
+                {
+                    words += ConvertNumbertoWords(number / Scales[i]) + " " + ScaleNames[i] + " ";
+                    number %= Scales[i];
+                }
             }
             if (number > 0)
             {
