@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts SymeDex: installs what a fresh machine lacks, builds if needed, makes sure the printer
 # (cups-pdf) is there, and runs the program in the working folder that keeps iprda.guru
-# (SYMEDEX_DATA, default ./data). Without a display it starts Xvfb on :99.
+# (SYMEDEX_DATA, default ./data). Without a display that answers it starts Xvfb.
 set -e
 cd "$(dirname "$0")"
 . ./.ci/setup.sh

@@ -90,10 +90,10 @@ namespace Tests
         public void BlankSlipsCarryOnlyTheAgentAndBranch()
         {
             Seed(true, true, true);
-            List<string> pages = PrintFromMaster("", "btnBlankSlip", 1);
+            PrintFromMaster("", "btnBlankSlip", 1);
             RDMaster master = (RDMaster)System.Windows.Forms.Application.OpenForms["RDMaster"];
             Click(master, "btnBlankSlipNoCF");
-            pages = PrintedPages(2);
+            List<string> pages = PrintedPages(2);
             Assert.Equal(6, pages[0].Split('\n').Count(line => line.Contains("RAVI KUMAR AC77")));
             Assert.Equal(3, pages[1].Split('\n').Count(line => line.Contains("RAVI KUMAR AC77")));
             Assert.All(pages, p => Assert.Contains("KOCHI HO", p));
