@@ -127,8 +127,10 @@ namespace Tests
 
         static void Edit(DataGridView grid, int row, int column, string text)
         {
-            grid.Rows[row].Cells[column].Value = text;
-            Raise(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(column, row));
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
         }
 
         [Fact]

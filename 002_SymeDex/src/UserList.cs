@@ -53,7 +53,8 @@ namespace SymeDex
             grdFull.DataSource = objMasterList;
             updateCountLabel();
             // The designer makes the grid read-only. Opening it here and then locking columns 0 to
-            // 7 leaves ASLAAS and Mobile/Phone editable. The indexes follow the generated
+            // 7 leaves ASLAAS and Mobile/Phone editable (on Mono, once grdFull_DataBindingComplete
+            // has opened them). The indexes follow the generated
             // MasterDetails columns, so at least 14 must exist.
             grdFull.ReadOnly = false;
             grdFull.Columns[0].ReadOnly = true;
@@ -271,6 +272,9 @@ namespace SymeDex
 
         private void grdFull_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            // Mono makes every generated column read-only: open ASLAAS and Mobile/Phone after each binding.
+            grdFull.Columns[8].ReadOnly = false;
+            grdFull.Columns[9].ReadOnly = false;
         }
         void LoadSerial(DataGridView grid)
         {
