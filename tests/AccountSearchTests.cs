@@ -32,7 +32,7 @@ namespace Tests
             Account("1001", "Anil", "59", "Due", MonthStart.AddDays(4), Today.AddYears(-4), "AS1");
             Account("1002", "Beena", "60", "Due", MonthStart.AddMonths(-3).AddDays(19), Today.AddYears(-4));
             Account("1003", "Chandran", "60", "COMPLETED", MonthStart.AddDays(4), Today.AddYears(-5));
-            Account("1004", "Deepa", "10", "Due", MonthStart.AddMonths(1).AddDays(9), MonthStart.AddMonths(-1).AddDays(2));
+            Account("1004", "Deepa", "10", "Due", MonthStart.AddMonths(1).AddDays(9), MonthStart.AddMonths(-1).AddDays(2), "");
             Account("2005", "Ellen", "59", "Due", MonthStart.AddDays(4), Today.AddYears(-4), old: true);
         }
 
@@ -112,6 +112,8 @@ namespace Tests
         {
             SeedAccounts();
             UserList form = OpenAccountSearch();
+            // A search in another open Account Search does not change what this one's edits save.
+            OptionSearch(OpenAccountSearch(), "rd60");
             DataGridView grid = Find<DataGridView>(form, "grdFull");
             int row = ((List<MasterDetails>)grid.DataSource).FindIndex(m => m.Username == "Anil");
             Func<MasterDetails> stored = () => Await(new RDDB().GetMastersDetailsAsync("1001")).Single();

@@ -28,7 +28,7 @@ namespace Tests
         [Fact]
         public void ShowsTheAccountsWhoseAslaasIsStillToBeSent()
         {
-            Seed(0, ("AS1", false), ("AS2", true), (null, false));
+            Seed(0, ("AS1", false), ("AS2", true), (null, false), ("", false));
             Assert.Equal("Pending Accounts to Update: 1", Find<Label>(Open(), "lblASLAAS").Text);
         }
 

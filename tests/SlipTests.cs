@@ -16,7 +16,8 @@ namespace Tests
             {
                 BatchDetails details = new BatchDetails { BankingRefNumber = batch.bankRef, TotalAmount = batch.amount, TotalAccounts = batch.accounts };
                 Await(db.SaveBatchDetailsAsync(details));
-                Await(db.SaveBatchProcessedDetails(new BatchProcessedDetails { BatchId = details.ID, Account = "1001", Rebate = batch.rebate, Default_Fee = batch.fee }));
+                if (batch.rebate != null)
+                    Await(db.SaveBatchProcessedDetails(new BatchProcessedDetails { BatchId = details.ID, Account = "1001", Rebate = batch.rebate, Default_Fee = batch.fee }));
             }
         }
 
@@ -65,6 +66,15 @@ namespace Tests
             Assert.Contains("\nRupees: One Thousand One Hundred Only\n", page);
             Assert.Contains("Rebate 0,Default Fee 0", page);
             Assert.Contains("\nDeposits:\n", page);
+        }
+
+        [Fact]
+        public void SlipForABatchWithNoProcessedRowsLeavesTheChargesBlank()
+        {
+            Seed(false, false, true, ("R5", 700, 1, null, null));
+            string page = PrintFromMaster("R5", "btnPrintSlips", 1).Single();
+            Assert.Contains("₹ 700/_", page);
+            Assert.DoesNotContain("Rebate", page);
         }
 
         [Fact]

@@ -1,4 +1,7 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SymeDex;
 using Xunit;
@@ -23,6 +26,9 @@ namespace Tests
             Pump(() => !agent.Visible);
             AgentDetails saved = Await(new RDDB().GetAgentDetails()).Single();
             Assert.Equal(new[] { "Ravi Kumar", "DOP9", "secretpass1" }, new[] { saved.Agent_Name, saved.DOP_ID, saved.Password });
+            // Slips print before Settings has given a branch.
+            Click(master, "btnBlankSlip");
+            Assert.Contains("RAVI KUMAR", PrintedPages(1).Single());
 
             Click(master, "btnAccountSearch");
             Click(master, "btnSettings");
@@ -35,6 +41,13 @@ namespace Tests
             Pump(500);
             Assert.False(Find<GroupBox>(second, "grpAgent").Visible);
             Assert.Single(Await(new RDDB().GetSettings()));
+        }
+
+        [Fact]
+        public void AnErrorOnTheUiThreadIsShownToTheUser()
+        {
+            MethodInfo handler = typeof(RDMaster).Assembly.GetType("SymeDex.Program").GetMethod("MyCommonExceptionHandlingMethod", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.Equal(new[] { "database is locked" }, MessagesOf(() => handler.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new Exception("database is locked")) })));
         }
 
         [Fact]

@@ -28,16 +28,22 @@ namespace SymeDex
         MasterDetails ProcessingMaster = null;
 
         /// <summary>
-        /// Ends a run: clears startedTime, records stoppedTime, stops timer1 and restores the
-        /// button text, which lets btnUpdate_Click start a new run. Only a failed password shows a
-        /// message.
+        /// Ends a run: puts a new browser in place of the old one, with its handler, and sends
+        /// the next run back to the login form, clears startedTime, records stoppedTime, stops
+        /// timer1 and restores the button text, which lets btnUpdate_Click start a new run. Only a
+        /// failed password shows a message.
         /// </summary>
         private void CloseIt(bool isPassword)
         {
             webBrowser1.Stop();
+            System.Drawing.Rectangle bounds = webBrowser1.Bounds;
             webBrowser1.Dispose();
             webBrowser1 = null;
-            webBrowser1 = new WebBrowser();
+            webBrowser1 = new WebBrowser { Bounds = bounds, ScriptErrorsSuppressed = true };
+            webBrowser1.DocumentCompleted += webBrowser1_DocumentCompleted;
+            Controls.Add(webBrowser1);
+            flg = 0;
+            PrevPage = "";
             startedTime = DateTime.MinValue;
             stoppedTime = DateTime.Now;
             timer1.Enabled = false;
@@ -123,10 +129,10 @@ namespace SymeDex
                                         {
                                             string ExpDays = webBrowser1.Document.GetElementById("HREF_DashboardFG.LOGIN_EXPIRY_DAYS").InnerHtml;
                                             string LLogin = webBrowser1.Document.GetElementById("lastLogin").InnerHtml;
-                                            // AM, PM and IST are removed before parsing.
-                                            // DateTime.TryParse would reject the string with these
-                                            // markers left in.
-                                            if (ExpDays != null && ExpDays.Trim() != "" && int.TryParse(ExpDays, out int expDays) && DateTime.TryParse(LLogin.Replace("PM", "").Replace("AM","").Replace("IST", "").Trim(), out DateTime dt))
+                                            // IST is removed before parsing. DateTime.TryParse
+                                            // would reject the string with it left in; AM and PM
+                                            // stay, so an afternoon time keeps its hour.
+                                            if (ExpDays != null && ExpDays.Trim() != "" && int.TryParse(ExpDays, out int expDays) && DateTime.TryParse(LLogin.Replace("IST", "").Trim(), out DateTime dt))
                                             {
                                                 dt = dt.AddDays(expDays);
                                                 lstAgentDetails[0].passwordExpiry = dt;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Threading.Tasks;
 using Syncfusion.XlsIO;
 using Syncfusion.ExcelToPdfConverter;
 using Syncfusion.Pdf;
@@ -86,9 +87,14 @@ namespace SymeDex
             printerSettings.PageOrientation = PdfViewerPrintOrientation.Landscape;
             pdfViewer.PrinterSettings = printerSettings;
             pdfViewer.Print(false);
+            pdfDocument.Close(true);
+            stream.Dispose();
+            pdfViewer.Dispose();
+            workbook.Close();
+            excelEngine.Dispose();
         }
 
-        public void multiplePages()
+        public async void multiplePages()
         {
             // A string with no commas still splits into one element, so a single reference prints
             // one slip.
@@ -102,7 +108,7 @@ namespace SymeDex
                     // string is passed through unchanged.
                     if (refarr.Length <= 3)
                     {
-                        PrintSlipNew(bankRef);
+                        await PrintSlipNew(bankRef);
                     }
                     else
                     {
@@ -122,12 +128,12 @@ namespace SymeDex
                             }
                             else
                             {
-                                PrintSlipNew(tmp);
+                                await PrintSlipNew(tmp);
                                 tmp = refarr[i];
                                 j += 3;
                             }
                         }
-                        PrintSlipNew(tmp);
+                        await PrintSlipNew(tmp);
                     }
                 }
             }
@@ -136,7 +142,7 @@ namespace SymeDex
         /// refs is a comma-separated list of at most three bank references, one per slip block, in
         /// order. Each reference fills the block at offset i × 16.
         /// </summary>
-        public async void PrintSlipNew(string refs)
+        public async Task PrintSlipNew(string refs)
         {
             RDDB db = new RDDB();
             List<GeneralSettings> lstGeneralSettings = await db.GetSettings();
@@ -149,7 +155,8 @@ namespace SymeDex
             {
                 SheetFileName = AppDomain.CurrentDomain.BaseDirectory + "Resources\\slipNoCF.xlsx";
             }
-            IWorkbook workbook = new ExcelEngine().Excel.Workbooks.Open(SheetFileName);
+            ExcelEngine excelEngine = new ExcelEngine();
+            IWorkbook workbook = excelEngine.Excel.Workbooks.Open(SheetFileName);
             IWorksheet sheet = workbook.Worksheets[0];
             string[] arrrefs = refs.Split(',');
 
@@ -204,9 +211,9 @@ namespace SymeDex
                     RDDB db1 = new RDDB();
                     List<BatchRebateDefault> batchRebDfs = await db1.GetRebateDefault(lstBatchDetails[0].ID + "");
                     string RD = "";
-                    // When the batch has no rebate or default row, RD stays empty and the rebate
-                    // cell is cleared to blank text.
-                    if (batchRebDfs.Count > 0)
+                    // When the batch has no processed rows, the sums come back as one row of nulls;
+                    // RD then stays empty and the rebate cell is cleared to blank text.
+                    if (batchRebDfs.Count > 0 && batchRebDfs[0].Rebate != null)
                     {
                         // A stored value of exactly "0.0" prints as plain 0. Any other value is
                         // reformatted to two decimals, so "12.5" prints as "12.50".
@@ -312,6 +319,8 @@ namespace SymeDex
             {
                 PrintSheet(sheet, false);
             }
+            workbook.Close();
+            excelEngine.Dispose();
         }
 
         /// <summary>
@@ -344,6 +353,9 @@ namespace SymeDex
             }
             pdfViewer.PrinterSettings = printerSettings;
             pdfViewer.Print(false);
+            pdfDocument.Close(true);
+            stream.Dispose();
+            pdfViewer.Dispose();
         }
 
         /// <summary>
@@ -369,6 +381,9 @@ namespace SymeDex
             sheet.Range["A1:O15"].CopyTo(sheet.Range["A17"]);
             sheet.Range["A1:O15"].CopyTo(sheet.Range["A33"]);
             PrintSheet(sheet, true);
+            pdfViewer.Dispose();
+            workbook.Close();
+            excelEngine.Dispose();
         }
 
         /// <summary>
@@ -392,6 +407,9 @@ namespace SymeDex
             sheet.Range["A1:I15"].CopyTo(sheet.Range["A17"]);
             sheet.Range["A1:I15"].CopyTo(sheet.Range["A33"]);
             PrintSheet(sheet, false);
+            pdfViewer.Dispose();
+            workbook.Close();
+            excelEngine.Dispose();
         }
     }
 }

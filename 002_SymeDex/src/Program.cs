@@ -24,6 +24,7 @@ namespace SymeDex
         }
         private static void MyCommonExceptionHandlingMethod(object sender, ThreadExceptionEventArgs t)
         {
+            MessageBox.Show(t.Exception.Message, "Error");
         }
     }
 
@@ -147,13 +148,13 @@ namespace SymeDex
         public Task<List<MasterDetails>> GetMastersAslaasAsync(bool aslaas)
         {
             if (aslaas)
-                return database.QueryAsync<MasterDetails>("SELECT * FROM [masterDetails] where (aslaas is not NULL or ASLAAS<>'') and [lastupdated]>=(select [completed] from [LastMasterProcessed]) and NextDue<>'COMPLETED'");
+                return database.QueryAsync<MasterDetails>("SELECT * FROM [masterDetails] where (aslaas is not NULL and ASLAAS<>'') and [lastupdated]>=(select [completed] from [LastMasterProcessed]) and NextDue<>'COMPLETED'");
             else
                 return database.QueryAsync<MasterDetails>("SELECT * FROM [masterDetails] where (aslaas is NULL or ASLAAS='') and [lastupdated]>=(select [completed] from [LastMasterProcessed]) and NextDue<>'COMPLETED'");
         }
         public Task<List<MasterDetails>> GetMastersAslaasAsync()
         {
-            return database.QueryAsync<MasterDetails>("SELECT * FROM [masterDetails] where (aslaas is not NULL or ASLAAS<>'') and [lastupdated]>=(select [completed] from [LastMasterProcessed]) and NextDue<>'COMPLETED' and (isAslaasUpdated=0 or isAslaasUpdated is null)");
+            return database.QueryAsync<MasterDetails>("SELECT * FROM [masterDetails] where (aslaas is not NULL and ASLAAS<>'') and [lastupdated]>=(select [completed] from [LastMasterProcessed]) and NextDue<>'COMPLETED' and (isAslaasUpdated=0 or isAslaasUpdated is null)");
         }
         public Task<List<BatchKeralaReport>> GetKeralaReportNewAsync(int m, int y)
         {
@@ -389,7 +390,7 @@ namespace SymeDex
         {
             try
             {
-                return database.QueryAsync<BatchDetails>("SELECT * FROM [BatchDetails] where ([SlipPrinted] is null or [SlipPrinted]='' or [SlipPrinted]=0) and [Printed]=1  order by [SavedOn]");
+                return database.QueryAsync<BatchDetails>("SELECT * FROM [BatchDetails] where ([SlipPrinted] is null or [SlipPrinted]='' or [SlipPrinted]=0) and [Printed]=1 and ([isDeleted] is null or [isDeleted]=0)  order by [SavedOn]");
             }
             catch (Exception)
             {

@@ -29,6 +29,7 @@ namespace SymeDex
             agent.Agent_Name = txtAgentName.Text.Trim();
             agent.DOP_ID = txtDopId.Text.Trim();
             agent.Password = txtPassword.Text.Trim();
+            agent.Branch = "";
             if (await new RDDB().SaveAgentDetails(agent) > 0)
                 grpAgent.Visible = false;
             else

@@ -97,7 +97,8 @@ namespace SymeDex
         public Settings()
         {
             this.InitializeComponent();
-            // The handler is attached only to the browser created with the form.
+            // The handler is attached here to the browser created with the form, and again by
+            // CloseIt to each browser that replaces it.
             this.webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.WebBrowser1_DocumentCompleted);
             // Script errors on the website would otherwise pop up dialogs in the middle of the
             // flow.
@@ -325,7 +326,7 @@ namespace SymeDex
                                 break;
                             this.webBrowser1.Document.GetElementById("PasswordChangeFG.SIGNON_PWD").InnerText = this.txtPass.Text.Trim();
                             this.webBrowser1.Document.GetElementById("PasswordChangeFG.SIGNON_NEW_PWD").InnerText = this.txtNewPass.Text.Trim();
-                            this.webBrowser1.Document.GetElementById("PasswordChangeFG.RETYPE_SIGNON_PWD").InnerText = this.txtNewPass.Text;
+                            this.webBrowser1.Document.GetElementById("PasswordChangeFG.RETYPE_SIGNON_PWD").InnerText = this.txtNewPass.Text.Trim();
                             this.webBrowser1.Document.GetElementById("CHANGE_PASSWORD").InvokeMember("Click");
                             // flg becomes 4 only after the submit click, so the result page is
                             // read by the next step.
@@ -367,9 +368,9 @@ namespace SymeDex
                                 // On success the new password is stored and copied into txtPass,
                                 // so the next change sends it as the old password.
                                 System.Collections.Generic.List<AgentDetails> objList = await new RDDB().GetAgentDetails();
-                                objList[0].Password = this.txtNewPass.Text;
+                                objList[0].Password = this.txtNewPass.Text.Trim();
                                 await new RDDB().SaveAgentDetails(objList[0]);
-                                this.txtPass.Text = this.txtNewPass.Text;
+                                this.txtPass.Text = this.txtNewPass.Text.Trim();
                                 this.txtNewPass.Text = "";
                                 this.CloseIt();
                                 MessageBox.Show(match1.Value);
@@ -382,14 +383,19 @@ namespace SymeDex
         }
 
         /// <summary>
-        /// Stops and disposes the embedded browser, replaces it with a new instance, clears
-        /// startedTime to DateTime.MinValue, stamps stoppedTime and hides the spinner.
+        /// Stops and disposes the embedded browser, replaces it with a new instance with the same
+        /// handler, sends the next change back to the login step, clears startedTime to
+        /// DateTime.MinValue, stamps stoppedTime and hides the spinner.
         /// </summary>
         private void CloseIt()
         {
             this.webBrowser1.Stop();
             this.webBrowser1.Dispose();
             this.webBrowser1 = new WebBrowser();
+            this.webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.WebBrowser1_DocumentCompleted);
+            this.webBrowser1.ScriptErrorsSuppressed = true;
+            this.flg = 0;
+            this.PrevPage = "";
             Settings.startedTime = DateTime.MinValue;
             Settings.stoppedTime = DateTime.Now;
             this.timer1.Enabled = false;
@@ -448,6 +454,7 @@ namespace SymeDex
             catch (Exception)
             {
                 this.lblrestoreResult.Text = "Error Occured, Please try again later";
+                this.Loading3.Visible = false;
             }
         }
 
@@ -484,6 +491,7 @@ namespace SymeDex
             catch (Exception)
             {
                 this.lblbackupResult.Text = "Error Occured, Please try again later";
+                this.loading2.Visible = false;
             }
         }
 

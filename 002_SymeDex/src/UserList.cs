@@ -9,10 +9,10 @@ namespace SymeDex
     public partial class UserList : Form
     {
         /// <summary>
-        /// This list is static, so every open UserList shares it. The grid binds straight to it,
-        /// and the edit handler indexes it by grid row, so the two must stay in the same order.
+        /// Each open UserList keeps its own list. The grid binds straight to it, and the edit
+        /// handler indexes it by grid row, so the two must stay in the same order.
         /// </summary>
-        static List<MasterDetails> objMasterList;
+        List<MasterDetails> objMasterList;
         public UserList()
         {
             InitializeComponent();
@@ -27,27 +27,27 @@ namespace SymeDex
         {
             RDDB obj = new RDDB();
             // With empty text, code 12 is used for the Completed option and code 5 for everything
-            // else. Non-empty text with type 0 goes under code 4. The last argument is the
-            // negation of "Include Old accounts".
+            // else. Non-empty text with type 0 goes under code 4. active keeps to the accounts of
+            // the last download; the option search passes the negation of "Include Old accounts".
             if (search == "")
             {
                 if (type == 12)
                 {
-                    objMasterList = await obj.GetMastersAsync("", 12,!chkActive.Checked);
+                    objMasterList = await obj.GetMastersAsync("", 12,active);
                 }
                 else
                 {
-                    objMasterList = await obj.GetMastersAsync("", 5, !chkActive.Checked);
+                    objMasterList = await obj.GetMastersAsync("", 5, active);
                 }
             }
             else if (type == 0)
             {
-                objMasterList = await obj.GetMastersAsync(search, 4, !chkActive.Checked);
+                objMasterList = await obj.GetMastersAsync(search, 4, active);
 
             }
             else
             {
-                objMasterList = await obj.GetMastersAsync(search, type, !chkActive.Checked);
+                objMasterList = await obj.GetMastersAsync(search, type, active);
             }
             lblCount.Text=objMasterList.Count.ToString()+ " Accounts";
             grdFull.DataSource = objMasterList;
@@ -247,6 +247,7 @@ namespace SymeDex
             grdFull.DataSource = null;
             objMasterList = await obj.GetMastersAsync();
             grdFull.DataSource = objMasterList;
+            updateCountLabel();
            
         }
 
@@ -264,8 +265,8 @@ namespace SymeDex
                 // a space, or Substring or Parse throws.
                 search = cmbPending.SelectedItem.ToString().Substring(0, cmbPending.SelectedItem.ToString().IndexOf( ' '));
                 search = ((Int32.Parse(search) - 1) * 30).ToString();
-                await SearchAsync(search, 7, false);
             }
+            await SearchAsync(search, 7, false);
            
            
         }

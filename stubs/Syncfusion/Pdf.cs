@@ -8,5 +8,7 @@ namespace Syncfusion.Pdf
         internal PdfSharpCore.Pdf.PdfDocument Document { get; } = new PdfSharpCore.Pdf.PdfDocument();
 
         public void Save(Stream stream) => Document.Save(stream, false);
+
+        public void Close(bool completely) => Document.Dispose();
     }
 }

@@ -20,7 +20,7 @@ namespace Syncfusion.Windows.PdfViewer
 
 namespace Syncfusion.Windows.Forms.PdfViewer
 {
-    public class PdfViewerControl
+    public class PdfViewerControl : IDisposable
     {
         byte[] loaded;
 
@@ -49,5 +49,7 @@ namespace Syncfusion.Windows.Forms.PdfViewer
                 .DefaultIfEmpty(0).Max() + 1;
             document.Save(Path.Combine(folder, "print_" + next.ToString("D4") + ".pdf"));
         }
+
+        public void Dispose() => loaded = null;
     }
 }

@@ -8,9 +8,10 @@ using ClosedXML.Excel;
 
 namespace Syncfusion.XlsIO
 {
-    public class ExcelEngine
+    public class ExcelEngine : System.IDisposable
     {
-        public IApplication Excel { get; } = new Application();
+        public IApplication Excel { get; private set; } = new Application();
+        public void Dispose() => Excel = null;
     }
 
     public interface IApplication
@@ -28,6 +29,7 @@ namespace Syncfusion.XlsIO
     public interface IWorkbook
     {
         IWorksheet[] Worksheets { get; }
+        void Close();
     }
 
     public interface IWorksheet
@@ -73,11 +75,14 @@ namespace Syncfusion.XlsIO
 
     internal class Workbook : IWorkbook
     {
+        readonly XLWorkbook book;
         public Workbook(XLWorkbook book)
         {
+            this.book = book;
             Worksheets = book.Worksheets.Select(s => (IWorksheet)new Worksheet(s)).ToArray();
         }
         public IWorksheet[] Worksheets { get; }
+        public void Close() => book.Dispose();
     }
 
     internal class Worksheet : IWorksheet
