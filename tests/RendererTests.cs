@@ -50,13 +50,13 @@ namespace Tests
             Assert.Equal(Color.Transparent, given.BackColor);
         }
 
-        static Bitmap Sparkline(SparklineType type, string[] values, bool editing = false, SparklineGroup group = null)
+        static Bitmap Sparkline(SparklineType type, string[] values, bool editing = false, SparklineGroup group = null, int row = 1)
         {
             IWorksheet sheet = Sheet(values);
             group = group ?? new SparklineGroup();
             group.SparklineType = type;
             SparklineCellRenderer renderer = new SparklineCellRenderer { Grid = new SfCellGrid(sheet) };
-            SpreadsheetColumn column = new SpreadsheetColumn { RowIndex = 1, IsEditing = editing, SparklineGroup = group, Sparkline = new Sparkline { DataRange = sheet.Range["A1:C1"] } };
+            SpreadsheetColumn column = new SpreadsheetColumn { RowIndex = row, IsEditing = editing, SparklineGroup = group, Sparkline = new Sparkline { DataRange = sheet.Range["A1:C1"] } };
             Bitmap bitmap = new Bitmap(64, 34);
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
@@ -104,6 +104,13 @@ namespace Tests
             Assert.NotEqual(Color.White.ToArgb(), bitmap.GetPixel(2, 20).ToArgb());
             Assert.NotEqual(Color.White.ToArgb(), bitmap.GetPixel(61, 20).ToArgb());
             Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(62, 20).ToArgb());
+        }
+
+        [Fact]
+        public void SparklineReadsItsDataRangeWhateverRowItsCellIsOn()
+        {
+            Bitmap bitmap = Sparkline(SparklineType.Column, new[] { "1", "5", "3" }, row: 4);
+            Assert.True(Blue(bitmap.GetPixel(32, 29)));
         }
 
         [Fact]

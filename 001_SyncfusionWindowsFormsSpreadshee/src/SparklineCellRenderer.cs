@@ -35,7 +35,7 @@ namespace Syncfusion.Windows.Forms.SpreadsheetHelper
 
             Rectangle rect = new Rectangle(cellRect.X + 2, cellRect.Y + 2, width, height);
             // A new SparkLine is built on every render, so changes in the source cells are picked
-            // up each time.
+            // up each time; it and its snapshot are disposed once drawn.
             var sfSparkLine = GetSfSparkline(column);
 
             if (sfSparkLine == null)
@@ -49,6 +49,8 @@ namespace Syncfusion.Windows.Forms.SpreadsheetHelper
             sfSparkLine.Size = new Size(rect.Width, rect.Height);
             Bitmap bmp = Syncfusion.Drawing.ActiveXSnapshot.PrintControl(sfSparkLine, 791, 4, size);
             paint.DrawBitMap(bmp, rect);
+            bmp.Dispose();
+            sfSparkLine.Dispose();
         }
 
         /// <summary>
@@ -124,16 +126,19 @@ namespace Syncfusion.Windows.Forms.SpreadsheetHelper
         {
             var dataPoints = new List<double>();
 
-            // Only the columns of the data range are read, on the rendered cell's own row;
-            // multi-row ranges are not walked.
+            // Every cell of the data range is read, row by row, whatever row the rendered cell
+            // is on.
+            for (var row = column.Sparkline.DataRange.Row;
+                row <= column.Sparkline.DataRange.LastRow;
+                row++)
             for (var index = column.Sparkline.DataRange.Column;
                 index <= column.Sparkline.DataRange.LastColumn;
                 index++)
             {
                 var value = ((SfCellGrid)Grid).GetDependentCellValue
-                (column.RowIndex, index);
-                // Cells whose value does not parse as a double are plotted as 0, so every column
-                // in the range still gives one point.
+                (row, index);
+                // Cells whose value does not parse as a double are plotted as 0, so every cell in
+                // the range still gives one point.
                 var dataPoint = 0d;
                 double.TryParse(value, out dataPoint);
                 dataPoints.Add(dataPoint);

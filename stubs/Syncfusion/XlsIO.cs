@@ -41,6 +41,8 @@ namespace Syncfusion.XlsIO
     {
         IRange this[string address] { get; }
         string Text { get; set; }
+        int Row { get; }
+        int LastRow { get; }
         int Column { get; }
         int LastColumn { get; }
         void CopyTo(IRange destination);
@@ -102,6 +104,8 @@ namespace Syncfusion.XlsIO
             get => Cells.FirstCell().GetFormattedString();
             set => Cells.FirstCell().Value = value;
         }
+        public int Row => Cells.RangeAddress.FirstAddress.RowNumber;
+        public int LastRow => Cells.RangeAddress.LastAddress.RowNumber;
         public int Column => Cells.RangeAddress.FirstAddress.ColumnNumber;
         public int LastColumn => Cells.RangeAddress.LastAddress.ColumnNumber;
         public void CopyTo(IRange destination) => Cells.CopyTo(((XlsRange)destination).Cells.FirstCell());
