@@ -47,8 +47,7 @@ namespace SymeDex
             // Int32.Parse throws on a null, empty or non-numeric AccountNumber and on a value
             // beyond Int32 range, so the hash works only for purely numeric account numbers of up
             // to ten digits; leading zeros are dropped, so "0123" and "123" hash alike.
-            int hashcode = Int32.Parse(this.AccountNumber);
-            return hashcode;
+            return Int32.Parse(this.AccountNumber);
         }
 
         /// <summary>

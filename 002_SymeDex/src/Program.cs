@@ -31,7 +31,7 @@ namespace SymeDex
     public class RDDB
     {
         readonly SQLiteAsyncConnection database;
-        readonly SQLiteConnection database0;
+        readonly SQLiteConnection syncDatabase;
         public RDDB()
         {
             try
@@ -45,7 +45,7 @@ namespace SymeDex
                 database.CreateTableAsync<AgentDetails>().Wait();
                 database.CreateTableAsync<GeneralSettings>().Wait();
                 database.CreateTableAsync<LastMasterProcessed>().Wait();
-                database0 = new SQLiteConnection(Directory.GetCurrentDirectory() + "/iprda.guru", true);
+                syncDatabase = new SQLiteConnection(Directory.GetCurrentDirectory() + "/iprda.guru", true);
             }
             catch (Exception)
             {
@@ -53,8 +53,8 @@ namespace SymeDex
         }
         public async void SetupGeneralSettings()
         {
-            List<GeneralSettings> a=await GetSettings();
-            if (a!=null && a.Count==0)
+            List<GeneralSettings> settings=await GetSettings();
+            if (settings!=null && settings.Count==0)
             {
                 GeneralSettings generalSettings = new GeneralSettings();
                 generalSettings.AutoProcessing = false;
@@ -96,7 +96,7 @@ namespace SymeDex
         }
         public Task<List<MasterDetails>> GetMastersAsync(string search,int type,bool active)
         {
-            LastMasterProcessed lastMasterProcessed = database0.FindWithQuery<LastMasterProcessed>("select * from LastMasterProcessed");
+            LastMasterProcessed lastMasterProcessed = syncDatabase.FindWithQuery<LastMasterProcessed>("select * from LastMasterProcessed");
             string s = "";
             if (active)
             {
