@@ -66,7 +66,7 @@ namespace Tests
         public void TemplateBoxesStayAnExclusivePair()
         {
             Settings form = Open(printDefault: true);
-            CheckBox defaultTemplate = Find<CheckBox>(form, "chkCustomPrinting"), customTemplate = Find<CheckBox>(form, "chkCustomTemplate");
+            CheckBox defaultTemplate = Find<CheckBox>(form, "chkDefaultTemplate"), customTemplate = Find<CheckBox>(form, "chkCustomTemplate");
             Assert.True(defaultTemplate.Checked);
             Assert.False(customTemplate.Checked);
             Raise(customTemplate, "OnClick", EventArgs.Empty);

@@ -15,8 +15,6 @@ namespace SymeDex
             InitializeComponent();
         }
 
-        string pg = "";
-
         string PrevPage = "";
 
         public static DateTime startedTime = DateTime.MinValue;
@@ -38,11 +36,10 @@ namespace SymeDex
             webBrowser1.Stop();
             System.Drawing.Rectangle bounds = webBrowser1.Bounds;
             webBrowser1.Dispose();
-            webBrowser1 = null;
             webBrowser1 = new WebBrowser { Bounds = bounds, ScriptErrorsSuppressed = true };
             webBrowser1.DocumentCompleted += webBrowser1_DocumentCompleted;
             Controls.Add(webBrowser1);
-            flg = 0;
+            step = 0;
             PrevPage = "";
             startedTime = DateTime.MinValue;
             stoppedTime = DateTime.Now;
@@ -65,20 +62,20 @@ namespace SymeDex
                     startedTime = DateTime.Now;
                     PrevPage = webBrowser1.Url.ToString();
                     // This text comes from the browser's own error page, not the portal. Resetting
-                    // flg to 0 makes the next run start again at the login form.
+                    // step to 0 makes the next run start again at the login form.
                     if (webBrowser1.Document.Body.InnerHtml.Contains("Navigation to the webpage was cancelled"))
                     {
                         MessageBox.Show("Internet Connection Issue or Server is Down");
                         startedTime = DateTime.MinValue;
                         btnUpdate.Text = "Update ASLASS";
-                        flg = 0;
+                        step = 0;
                     }
                     else
                     {
-                        // flg steps through the portal: 0 is the login form, 1 follows the login,
+                        // step follows the portal: 0 is the login form, 1 follows the login,
                         // 2 is the dashboard, 3 is the ASLAAS form, 4 is the confirm page and 5 is
                         // the result.
-                        switch (flg)
+                        switch (step)
                         {
                             case 0:
                                 // The credentials are only filled in here and the form is not
@@ -86,7 +83,7 @@ namespace SymeDex
                                 // submitted on the page.
                                 if (webBrowser1.Document.GetElementById("AuthenticationFG.USER_PRINCIPAL") != null)
                                 {
-                                    flg = 1;
+                                    step = 1;
                                     UserDetails objDetails = new UserDetails();
                                     await objDetails.GetUserDetails();
                                     webBrowser1.Document.GetElementById("AuthenticationFG.USER_PRINCIPAL").InnerText = objDetails.Username;
@@ -98,10 +95,10 @@ namespace SymeDex
                                 // The retry-limit notice marks a rejected password. PasswordFailed
                                 // is saved so that btnUpdate_Click refuses to run until it is
                                 // cleared.
-                                Match match1 = Regex.Match(webBrowser1.DocumentText, @"(</a>You have made .*? unsuccessful attempt.*? The maximum retry attempts allowed for this access mode are 5.</div>)", RegexOptions.Singleline);
+                                Match match = Regex.Match(webBrowser1.DocumentText, @"(</a>You have made .*? unsuccessful attempt.*? The maximum retry attempts allowed for this access mode are 5.</div>)", RegexOptions.Singleline);
 
                                 List<AgentDetails> lstAgentDetails = await new RDDB().GetAgentDetails();
-                                if (match1.Success)
+                                if (match.Success)
                                 {
                                     lstAgentDetails[0].PasswordFailed = 1;
                                     await new RDDB().SaveAgentDetails(lstAgentDetails[0]);
@@ -110,10 +107,10 @@ namespace SymeDex
                                 else
                                 {
                                     // The login form came back without the failure notice, so the
-                                    // fields are filled again and flg stays 1.
+                                    // fields are filled again and step stays 1.
                                     if (webBrowser1.Document.GetElementById("AuthenticationFG.USER_PRINCIPAL") != null)
                                     {
-                                        flg = 1;
+                                        step = 1;
                                         UserDetails objDetails = new UserDetails();
                                         await objDetails.GetUserDetails();
                                         webBrowser1.Document.GetElementById("AuthenticationFG.USER_PRINCIPAL").InnerText = objDetails.Username;
@@ -139,7 +136,7 @@ namespace SymeDex
                                                 await new RDDB().SaveAgentDetails(lstAgentDetails[0]);
                                             }
                                         }
-                                        flg = 2;
+                                        step = 2;
                                         webBrowser1.Document.GetElementById("Accounts").InvokeMember("Click");
                                     }
                                     else
@@ -153,33 +150,31 @@ namespace SymeDex
                             case 2:
                                 if (webBrowser1.Document.GetElementById("Update ASLAAS Number") != null)
                                 {
-                                    flg = 3;
+                                    step = 3;
                                     startedTimeNew = DateTime.Now.AddDays(365);
                                     webBrowser1.Document.GetElementById("Update ASLAAS Number").InvokeMember("Click");
                                 }
                                 break;
                             case 3:
-                                string txt = webBrowser1.DocumentText;
                                 // ProcessingMaster is null once the last pending account is done,
                                 // and then the form is not filled.
                                 if (webBrowser1.Document.GetElementById("LOAD_CONFIRM_PAGE") != null && ProcessingMaster != null)
                                 {
                                     webBrowser1.Document.GetElementById("CustomAgentAslaasNoFG.RD_ACC_NO").InnerText = ProcessingMaster.AccountNumber;
                                     webBrowser1.Document.GetElementById("CustomAgentAslaasNoFG.ASLAAS_NO").InnerText = ProcessingMaster.Aslaas;
-                                    flg = 4;
+                                    step = 4;
                                     webBrowser1.Document.GetElementById("LOAD_CONFIRM_PAGE").InvokeMember("Click");
                                 }
                                 break;
                             case 4:
-                                string text2 = webBrowser1.DocumentText;
                                 if (webBrowser1.Document.GetElementById("ADD_FIELD_SUBMIT") != null)
                                 {
-                                    flg = 5;
+                                    step = 5;
                                     webBrowser1.Document.GetElementById("ADD_FIELD_SUBMIT").InvokeMember("Click");
                                 }
                                 break;
                             case 5:
-                                // If the portal reports an error, flg stays 5 and ProcessingMaster
+                                // If the portal reports an error, step stays 5 and ProcessingMaster
                                 // is kept, so the account is not marked as updated.
                                 if (webBrowser1.DocumentText.Contains("Exception while submitting"))
                                 {
@@ -198,7 +193,7 @@ namespace SymeDex
                                     if (lstMaster.Count > 0)
                                     {
                                         ProcessingMaster = lstMaster[0];
-                                        flg = 3;
+                                        step = 3;
                                         startedTimeNew = DateTime.Now.AddDays(365);
                                         webBrowser1.Document.GetElementById("Update ASLAAS Number").InvokeMember("Click");
                                     }
@@ -243,7 +238,6 @@ namespace SymeDex
                         startedTime = DateTime.Now;
                         timer1.Enabled = true;
                         webBrowser1.Navigate("https://dopagent.indiapost.gov.in/");
-                        webBrowser1.Visible = true;
                     }
                     else
                     {
@@ -278,7 +272,7 @@ namespace SymeDex
             }
         }
 
-        int flg = 0;
+        int step = 0;
 
         private async void ASLASS_Load(object sender, EventArgs e)
         {

@@ -23,7 +23,7 @@ namespace SymeDex
         /// <summary>
         /// Current step of the browser flow; see WebBrowser1_DocumentCompleted.
         /// </summary>
-        private int flg = 0;
+        private int step = 0;
         private WebBrowser webBrowser1 = new WebBrowser();
         /// <summary>
         /// URL of the last page the browser flow handled, used to skip repeat events.
@@ -51,7 +51,7 @@ namespace SymeDex
         private Label lblResultAgent;
         private TextBox txtBranch;
         private Label label6;
-        private CheckBox chkCustomPrinting;
+        private CheckBox chkDefaultTemplate;
         private GroupBox groupBox3;
         private Label label7;
         private Button BtnChange;
@@ -112,7 +112,7 @@ namespace SymeDex
         private async void Settings_Load(object sender, EventArgs e)
         {
             RDDB rdDB = new RDDB();
-            System.Collections.Generic.List<AgentDetails> objList = await rdDB.GetAgentDetails();
+            List<AgentDetails> objList = await rdDB.GetAgentDetails();
             if (objList != null && objList.Count > 0)
             {
                 this.txtName.Text = objList[0].Agent_Name;
@@ -123,13 +123,13 @@ namespace SymeDex
                 this.txtBlock.Text = objList[0].Block;
                 this.txtPhone.Text = objList[0].Phone;
             }
-            System.Collections.Generic.List<GeneralSettings> list = await rdDB.GetSettings();
+            List<GeneralSettings> list = await rdDB.GetSettings();
             if (list != null && list.Count > 0)
             {
                 this.chkAuto.Checked = list[0].AutoProcessing;
                 this.chkBackup.Checked = list[0].AutoBackup;
                 this.txtCopies.Text = list[0].Copies.ToString();
-                this.chkCustomPrinting.Checked = list[0].PrintDefault;
+                this.chkDefaultTemplate.Checked = list[0].PrintDefault;
                 this.chkTotal.Checked = list[0].PrintTotal;
                 this.chkDenomination.Checked = list[0].PrintDenomination;
                 this.chkNoAccounts.Checked = list[0].PaySlipTotalAcc;
@@ -142,7 +142,7 @@ namespace SymeDex
                 this.chkname.Checked = list[0].PrintName;
                 // The two template boxes are kept as an exclusive pair: exactly one of them is
                 // checked.
-                if (this.chkCustomPrinting.Checked)
+                if (this.chkDefaultTemplate.Checked)
                     this.chkCustomTemplate.Checked = false;
                 else
                     this.chkCustomTemplate.Checked = true;
@@ -169,7 +169,7 @@ namespace SymeDex
             else
             {
                 RDDB rdDB = new RDDB();
-                System.Collections.Generic.List<AgentDetails> objList = await rdDB.GetAgentDetails();
+                List<AgentDetails> objList = await rdDB.GetAgentDetails();
                 // This only updates an existing first row. If no row exists, nothing is saved and
                 // no message is shown.
                 if (objList != null && objList.Count > 0)
@@ -206,16 +206,16 @@ namespace SymeDex
                 GeneralSettings objSetting = null;
                 // The first stored row is updated in place. A new GeneralSettings object is used
                 // only when none exists.
-                System.Collections.Generic.List<GeneralSettings> Setting = await rdDB.GetSettings();
+                List<GeneralSettings> Setting = await rdDB.GetSettings();
                 if (Setting != null && Setting.Count > 0)
                     objSetting = Setting[0];
                 if (objSetting == null)
                     objSetting = new GeneralSettings();
                 objSetting.AutoProcessing = this.chkAuto.Checked;
                 objSetting.AutoBackup = this.chkBackup.Checked;
-                // PrintDefault comes from chkCustomPrinting, the box labelled Default Template.
-                // chkCustomTemplate is not stored and is rebuilt as its inverse on load.
-                objSetting.PrintDefault = this.chkCustomPrinting.Checked;
+                // chkCustomTemplate is not stored and is rebuilt as the inverse of
+                // chkDefaultTemplate on load.
+                objSetting.PrintDefault = this.chkDefaultTemplate.Checked;
                 objSetting.RemoveBanking = this.chkDefaultBanking.Checked;
                 objSetting.RemoveDate = this.chkRemoveDate.Checked;
                 objSetting.PrintDenomination = this.chkDenomination.Checked;
@@ -250,7 +250,7 @@ namespace SymeDex
                 MessageBox.Show("Enter Old password");
                 this.txtPass.Focus();
             }
-            else if (!(this.txtNewPass.Text.Trim() != this.txtPass.Text.Trim()))
+            else if (this.txtNewPass.Text.Trim() == this.txtPass.Text.Trim())
             {
                 MessageBox.Show("New and old signon passwords are same");
             }
@@ -264,7 +264,7 @@ namespace SymeDex
         }
 
         /// <summary>
-        /// Drives the password change on the postal agent website as a step machine keyed on flg: 0
+        /// Drives the password change on the postal agent website as a state machine keyed on step: 0
         /// logs in, 1 opens Change Password, 2 picks the change option, 3 fills and submits the
         /// form, 4 reads the result. Each step runs only once its page has fully loaded.
         /// </summary>
@@ -279,14 +279,14 @@ namespace SymeDex
                 {
                     Settings.startedTime = DateTime.Now;
                     this.PrevPage = this.webBrowser1.Url.ToString();
-                    switch (this.flg)
+                    switch (this.step)
                     {
                         case 0:
-                            if (!(this.webBrowser1.Document.GetElementById("AuthenticationFG.USER_PRINCIPAL") != null))
+                            if (this.webBrowser1.Document.GetElementById("AuthenticationFG.USER_PRINCIPAL") == null)
                                 break;
-                            // flg moves on before the await so that a DocumentCompleted raised
+                            // step moves on before the await so that a DocumentCompleted raised
                             // while the credentials load cannot start a second login.
-                            this.flg = 1;
+                            this.step = 1;
                             UserDetails objDetails = new UserDetails();
                             await objDetails.GetUserDetails();
                             this.webBrowser1.Document.GetElementById("AuthenticationFG.USER_PRINCIPAL").InnerText = objDetails.Username;
@@ -297,83 +297,83 @@ namespace SymeDex
                             // A login failure banner means the stored credentials were refused.
                             // PasswordFailed is set to 1 and the flow stops. Saving a different
                             // password on this form is what sets it back to 0.
-                            Match match1 = Regex.Match(this.webBrowser1.DocumentText, "(</span>You have made .*? unsuccessful attempt.*? The maximum retry attempts allowed for this access mode are 5.</div>)", RegexOptions.Singleline);
-                            if (match1.Success)
+                            Match match = Regex.Match(this.webBrowser1.DocumentText, "(</span>You have made .*? unsuccessful attempt.*? The maximum retry attempts allowed for this access mode are 5.</div>)", RegexOptions.Singleline);
+                            if (match.Success)
                             {
-                                System.Collections.Generic.List<AgentDetails> objList = await new RDDB().GetAgentDetails();
+                                List<AgentDetails> objList = await new RDDB().GetAgentDetails();
                                 // This assumes at least one agent row exists.
                                 objList[0].PasswordFailed = 1;
                                 await new RDDB().SaveAgentDetails(objList[0]);
                                 this.CloseIt();
                                 break;
                             }
-                            if (!(this.webBrowser1.Document.GetElementById("Change Password") != null))
+                            if (this.webBrowser1.Document.GetElementById("Change Password") == null)
                                 break;
-                            this.flg = 2;
+                            this.step = 2;
                             this.webBrowser1.Document.GetElementById("Change Password").InvokeMember("Click");
                             break;
                         case 2:
-                            if (!(this.webBrowser1.Document.GetElementById("PersonalModuleFG.OPTION_ID") != null))
+                            if (this.webBrowser1.Document.GetElementById("PersonalModuleFG.OPTION_ID") == null)
                                 break;
-                            this.flg = 3;
+                            this.step = 3;
                             // The option field must hold CHANGE_PWD_RM before OK is clicked, or
                             // the next page is not the password form.
                             this.webBrowser1.Document.GetElementById("PersonalModuleFG.OPTION_ID").SetAttribute("value", "CHANGE_PWD_RM");
                             this.webBrowser1.Document.GetElementById("Action.OK_CLICKED__[1]").InvokeMember("Click");
                             break;
                         case 3:
-                            if (!(this.webBrowser1.Document.GetElementById("PasswordChangeFG.SIGNON_PWD") != null))
+                            if (this.webBrowser1.Document.GetElementById("PasswordChangeFG.SIGNON_PWD") == null)
                                 break;
                             this.webBrowser1.Document.GetElementById("PasswordChangeFG.SIGNON_PWD").InnerText = this.txtPass.Text.Trim();
                             this.webBrowser1.Document.GetElementById("PasswordChangeFG.SIGNON_NEW_PWD").InnerText = this.txtNewPass.Text.Trim();
                             this.webBrowser1.Document.GetElementById("PasswordChangeFG.RETYPE_SIGNON_PWD").InnerText = this.txtNewPass.Text.Trim();
                             this.webBrowser1.Document.GetElementById("CHANGE_PASSWORD").InvokeMember("Click");
-                            // flg becomes 4 only after the submit click, so the result page is
+                            // step becomes 4 only after the submit click, so the result page is
                             // read by the next step.
-                            this.flg = 4;
+                            this.step = 4;
                             break;
                         case 4:
                             // The server messages are tried in order and the first match ends the
                             // flow. Success is checked last. If the page matches none of them,
-                            // nothing happens and flg stays 4.
-                            match1 = Regex.Match(this.webBrowser1.DocumentText, "(You have made .*? unsuccessful attempt.*? The maximum retry attempts allowed for this access mode are 5.)", RegexOptions.Singleline);
-                            if (match1.Success)
+                            // nothing happens and step stays 4.
+                            match = Regex.Match(this.webBrowser1.DocumentText, "(You have made .*? unsuccessful attempt.*? The maximum retry attempts allowed for this access mode are 5.)", RegexOptions.Singleline);
+                            if (match.Success)
                             {
-                                MessageBox.Show("Wrong Password " + match1.Value);
+                                MessageBox.Show("Wrong Password " + match.Value);
                                 this.txtPass.Focus();
                                 this.CloseIt();
                                 break;
                             }
                             // The quotes around 3 are part of the site's text and must match
                             // exactly.
-                            match1 = Regex.Match(this.webBrowser1.DocumentText, "(New passwords cannot be the same as previous \"3\" passwords.)", RegexOptions.Singleline);
-                            if (match1.Success)
+                            match = Regex.Match(this.webBrowser1.DocumentText, "(New passwords cannot be the same as previous \"3\" passwords.)", RegexOptions.Singleline);
+                            if (match.Success)
                             {
-                                MessageBox.Show(match1.Value);
+                                MessageBox.Show(match.Value);
                                 this.txtNewPass.Focus();
                                 this.CloseIt();
                                 break;
                             }
-                            match1 = Regex.Match(this.webBrowser1.DocumentText, "(At least one Special Character should  be present in Signon Password.)", RegexOptions.Singleline);
-                            if (match1.Success)
+                            match = Regex.Match(this.webBrowser1.DocumentText, "(At least one Special Character should  be present in Signon Password.)", RegexOptions.Singleline);
+                            if (match.Success)
                             {
-                                MessageBox.Show(match1.Value);
+                                MessageBox.Show(match.Value);
                                 this.txtNewPass.Focus();
                                 this.CloseIt();
                                 break;
                             }
-                            match1 = Regex.Match(this.webBrowser1.DocumentText, "(Password changed successfully.)", RegexOptions.Singleline);
-                            if (match1.Success)
+                            match = Regex.Match(this.webBrowser1.DocumentText, "(Password changed successfully.)", RegexOptions.Singleline);
+                            if (match.Success)
                             {
                                 // On success the new password is stored and copied into txtPass,
                                 // so the next change sends it as the old password.
-                                System.Collections.Generic.List<AgentDetails> objList = await new RDDB().GetAgentDetails();
+                                List<AgentDetails> objList = await new RDDB().GetAgentDetails();
                                 objList[0].Password = this.txtNewPass.Text.Trim();
                                 await new RDDB().SaveAgentDetails(objList[0]);
                                 this.txtPass.Text = this.txtNewPass.Text.Trim();
                                 this.txtNewPass.Text = "";
                                 this.CloseIt();
-                                MessageBox.Show(match1.Value);
+                                MessageBox.Show(match.Value);
                                 break;
                             }
                             break;
@@ -394,7 +394,7 @@ namespace SymeDex
             this.webBrowser1 = new WebBrowser();
             this.webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.WebBrowser1_DocumentCompleted);
             this.webBrowser1.ScriptErrorsSuppressed = true;
-            this.flg = 0;
+            this.step = 0;
             this.PrevPage = "";
             Settings.startedTime = DateTime.MinValue;
             Settings.stoppedTime = DateTime.Now;
@@ -434,7 +434,7 @@ namespace SymeDex
                 if (File.Exists(Directory.GetCurrentDirectory() + "\\Backup\\iprda.guru"))
                     File.Delete(Directory.GetCurrentDirectory() + "\\Backup\\iprda.guru");
                 RDDB rddb = new RDDB();
-                System.Collections.Generic.List<AgentDetails> agentDetailsList = await rddb.GetAgentDetails();
+                List<AgentDetails> agentDetailsList = await rddb.GetAgentDetails();
                 if (agentDetailsList != null)
                 {
                     DropboxClient dropbox = new DropboxClient("YOUR_DROPBOX_ACCESS_TOKEN");
@@ -445,7 +445,7 @@ namespace SymeDex
                         using (FileStream fileStream = File.Create(Directory.GetCurrentDirectory() + "\\Backup\\iprda.guru"))
                         {
                             (await response.GetContentAsStreamAsync()).CopyTo(fileStream);
-                            this.lblrestoreResult.Text = string.Format("Backup File Restored");
+                            this.lblrestoreResult.Text = "Backup File Restored";
                             this.Loading3.Visible = false;
                         }
                     }
@@ -472,7 +472,7 @@ namespace SymeDex
                 if (File.Exists(Directory.GetCurrentDirectory() + "\\iprda.guru"))
                     File.Copy(Directory.GetCurrentDirectory() + "\\iprda.guru", Directory.GetCurrentDirectory() + "\\Backup\\" + fileName, true);
                 RDDB rddb = new RDDB();
-                System.Collections.Generic.List<AgentDetails> agentDetailsList = await rddb.GetAgentDetails();
+                List<AgentDetails> agentDetailsList = await rddb.GetAgentDetails();
                 if (agentDetailsList != null && agentDetailsList.Count > 0)
                 {
                     DropboxClient dropbox = new DropboxClient("YOUR_DROPBOX_ACCESS_TOKEN");
@@ -481,7 +481,7 @@ namespace SymeDex
                     // latest can be restored.
                     using (MemoryStream mem = new MemoryStream(File.ReadAllBytes(Directory.GetCurrentDirectory() + "\\Backup\\" + fileName)))
                     {
-                        FileMetadata fileMetadata = await dropbox.Files.UploadAsync("/SymeDex_Backup/" + agentDetailsList[0].DOP_ID + "_iprda.guru", WriteMode.Overwrite.Instance, false, new DateTime?(), false, null, false, mem);
+                        FileMetadata fileMetadata = await dropbox.Files.UploadAsync("/SymeDex_Backup/" + agentDetailsList[0].DOP_ID + "_iprda.guru", WriteMode.Overwrite.Instance, false, null, false, null, false, mem);
                         // Rev is the revision the storage service assigned to this upload.
                         this.lblbackupResult.Text = string.Format("Saved rev {0}", fileMetadata.Rev);
                         this.loading2.Visible = false;
@@ -502,14 +502,14 @@ namespace SymeDex
         private void chkCustomTemplate_Click(object sender, EventArgs e)
         {
             if (this.chkCustomTemplate.Checked)
-                this.chkCustomPrinting.Checked = false;
+                this.chkDefaultTemplate.Checked = false;
             else
-                this.chkCustomPrinting.Checked = true;
+                this.chkDefaultTemplate.Checked = true;
         }
 
         private void chkCustomPrinting_Click(object sender, EventArgs e)
         {
-            if (this.chkCustomPrinting.Checked)
+            if (this.chkDefaultTemplate.Checked)
                 this.chkCustomTemplate.Checked = false;
             else
                 this.chkCustomTemplate.Checked = true;
@@ -550,7 +550,7 @@ namespace SymeDex
             this.chkRemoveDate = new CheckBox();
             this.label14 = new Label();
             this.chkDefaultBanking = new CheckBox();
-            this.chkCustomPrinting = new CheckBox();
+            this.chkDefaultTemplate = new CheckBox();
             this.groupBox4 = new GroupBox();
             this.chkname = new CheckBox();
             this.label15 = new Label();
@@ -742,7 +742,7 @@ namespace SymeDex
             this.groupBox9.Controls.Add(this.chkRemoveDate);
             this.groupBox9.Controls.Add(this.label14);
             this.groupBox9.Controls.Add(this.chkDefaultBanking);
-            this.groupBox9.Controls.Add(this.chkCustomPrinting);
+            this.groupBox9.Controls.Add(this.chkDefaultTemplate);
             this.groupBox9.Location = new Point(3, 31);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new Size(331, 51);
@@ -774,16 +774,16 @@ namespace SymeDex
             this.chkDefaultBanking.TabIndex = 6;
             this.chkDefaultBanking.Text = "Remove Bank Details";
             this.chkDefaultBanking.UseVisualStyleBackColor = true;
-            this.chkCustomPrinting.AutoSize = true;
-            this.chkCustomPrinting.CheckAlign = ContentAlignment.MiddleRight;
-            this.chkCustomPrinting.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.chkCustomPrinting.Location = new Point(1, 18);
-            this.chkCustomPrinting.Name = "chkCustomPrinting";
-            this.chkCustomPrinting.Size = new Size(107, 17);
-            this.chkCustomPrinting.TabIndex = 5;
-            this.chkCustomPrinting.Text = "Default Template";
-            this.chkCustomPrinting.UseVisualStyleBackColor = true;
-            this.chkCustomPrinting.Click += new EventHandler(this.chkCustomPrinting_Click);
+            this.chkDefaultTemplate.AutoSize = true;
+            this.chkDefaultTemplate.CheckAlign = ContentAlignment.MiddleRight;
+            this.chkDefaultTemplate.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.chkDefaultTemplate.Location = new Point(1, 18);
+            this.chkDefaultTemplate.Name = "chkDefaultTemplate";
+            this.chkDefaultTemplate.Size = new Size(107, 17);
+            this.chkDefaultTemplate.TabIndex = 5;
+            this.chkDefaultTemplate.Text = "Default Template";
+            this.chkDefaultTemplate.UseVisualStyleBackColor = true;
+            this.chkDefaultTemplate.Click += new EventHandler(this.chkCustomPrinting_Click);
             this.groupBox4.BackColor = SystemColors.Control;
             this.groupBox4.Controls.Add(this.chkname);
             this.groupBox4.Controls.Add(this.label15);
