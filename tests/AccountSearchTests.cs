@@ -56,7 +56,7 @@ namespace Tests
         static string OptionSearch(UserList form, string option, bool pending = false, bool includeOld = false)
         {
             Find<CheckBox>(form, "chkPending").Checked = pending;
-            Find<CheckBox>(form, "chkActive").Checked = includeOld;
+            Find<CheckBox>(form, "chkIncludeOld").Checked = includeOld;
             Find<RadioButton>(form, option).Checked = true;
             return Names(form, () => Click(form, "btnSearch"));
         }

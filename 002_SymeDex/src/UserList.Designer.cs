@@ -31,7 +31,7 @@ namespace SymeDex
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserList));
             this.grdFull = new System.Windows.Forms.DataGridView();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.chkActive = new System.Windows.Forms.CheckBox();
+            this.chkIncludeOld = new System.Windows.Forms.CheckBox();
             this.rdNew = new System.Windows.Forms.RadioButton();
             this.rdComplete = new System.Windows.Forms.RadioButton();
             this.chkPending = new System.Windows.Forms.CheckBox();
@@ -86,7 +86,7 @@ namespace SymeDex
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.chkActive);
+            this.groupBox1.Controls.Add(this.chkIncludeOld);
             this.groupBox1.Controls.Add(this.rdNew);
             this.groupBox1.Controls.Add(this.rdComplete);
             this.groupBox1.Controls.Add(this.chkPending);
@@ -103,15 +103,15 @@ namespace SymeDex
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Search";
             // 
-            // chkActive
+            // chkIncludeOld
             // 
-            this.chkActive.AutoSize = true;
-            this.chkActive.Location = new System.Drawing.Point(17, 114);
-            this.chkActive.Name = "chkActive";
-            this.chkActive.Size = new System.Drawing.Size(127, 17);
-            this.chkActive.TabIndex = 11;
-            this.chkActive.Text = "Include Old accounts";
-            this.chkActive.UseVisualStyleBackColor = true;
+            this.chkIncludeOld.AutoSize = true;
+            this.chkIncludeOld.Location = new System.Drawing.Point(17, 114);
+            this.chkIncludeOld.Name = "chkIncludeOld";
+            this.chkIncludeOld.Size = new System.Drawing.Size(127, 17);
+            this.chkIncludeOld.TabIndex = 11;
+            this.chkIncludeOld.Text = "Include Old accounts";
+            this.chkIncludeOld.UseVisualStyleBackColor = true;
             // 
             // rdNew
             // 
@@ -432,7 +432,7 @@ namespace SymeDex
         private System.Windows.Forms.Label lblCount;
         private System.Windows.Forms.RadioButton rdComplete;
         private System.Windows.Forms.RadioButton rdNew;
-        private System.Windows.Forms.CheckBox chkActive;
+        private System.Windows.Forms.CheckBox chkIncludeOld;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.CheckBox chkWithoutAslass;
         private System.Windows.Forms.CheckBox chkWithAslass;

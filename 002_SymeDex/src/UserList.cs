@@ -49,7 +49,6 @@ namespace SymeDex
             {
                 objMasterList = await obj.GetMastersAsync(search, type, active);
             }
-            lblCount.Text=objMasterList.Count.ToString()+ " Accounts";
             grdFull.DataSource = objMasterList;
             updateCountLabel();
             // The designer makes the grid read-only. Opening it here and then locking columns 0 to
@@ -79,7 +78,6 @@ namespace SymeDex
                 grdFull.Columns[9].HeaderText = "Mobile/Phone";
                 grdFull.Columns[10].HeaderText = "Next";
             grdFull.Columns[11].HeaderText = "Join";
-            grdFull.Columns[12].Visible = false;
 
             grdFull.Columns[3].Visible = false;
             grdFull.Columns[11].Visible = false;
@@ -143,7 +141,7 @@ namespace SymeDex
                 search ="New";
                 type=13;
             }
-                await SearchAsync(search,type, !chkActive.Checked);
+                await SearchAsync(search,type, !chkIncludeOld.Checked);
         }
 
         private void BtnPrint_Click(object sender, EventArgs e)
@@ -172,7 +170,6 @@ namespace SymeDex
         {
             if(e.ColumnIndex==8 || e.ColumnIndex == 9)
             {
-                string name = grdFull.Rows[e.RowIndex].Cells[2].Value.ToString();
                 List<MasterDetails> objList = await new RDDB().GetMastersAsync(objMasterList[e.RowIndex].AccountNumber, 2, false);
                 if (objList.Count > 0)
                 {
@@ -220,13 +217,13 @@ namespace SymeDex
             grdFull.DataSource = null;
             if (rdName.Checked)
             {
-                objMasterList = await obj.GetMastersAsync(TxtSearch.Text.Trim(), 1, !chkActive.Checked);
+                objMasterList = await obj.GetMastersAsync(TxtSearch.Text.Trim(), 1, !chkIncludeOld.Checked);
                 grdFull.DataSource = objMasterList;
                 
             }
             else if (rdAccountNumber.Checked)
             {
-                objMasterList = await obj.GetMastersAsync(TxtSearch.Text.Trim(), 2, !chkActive.Checked);
+                objMasterList = await obj.GetMastersAsync(TxtSearch.Text.Trim(), 2, !chkIncludeOld.Checked);
                 grdFull.DataSource = objMasterList;
                  
             }
@@ -253,7 +250,7 @@ namespace SymeDex
 
         private async void btnSearchPending_Click(object sender, EventArgs e)
         {
-            string search="Sample";
+            string search;
             if(cmbPending.Text=="")
             {
                 search = "0";
@@ -281,7 +278,7 @@ namespace SymeDex
         {
             foreach (DataGridViewRow row in grid.Rows)
             {
-                grid.Rows[row.Index].HeaderCell.Value = String.Format("{0}  ", row.Index + 1).ToString();
+                row.HeaderCell.Value = String.Format("{0}  ", row.Index + 1);
                 row.Height = 25;
             }
         }
