@@ -204,34 +204,33 @@ namespace SymeDex
                 // Each slip block is 15 rows plus one spacer row, so slip i starts 16 rows lower.
                 // For example, the words cell at row 8 becomes row 24 for the second slip and row
                 // 40 for the third, matching the copies made at A17 and A33.
-                int ct = i * 16;
+                int rowOffset = i * 16;
                 List<BatchDetails> lstBatchDetails = await new RDDB().GetBatchByBankRefNumber(arrrefs[i]);
                 if (lstBatchDetails != null && lstBatchDetails.Count > 0)
                 {
-                    RDDB db1 = new RDDB();
-                    List<BatchRebateDefault> batchRebDfs = await db1.GetRebateDefault(lstBatchDetails[0].ID + "");
-                    string RD = "";
+                    List<BatchRebateDefault> batchRebDfs = await db.GetRebateDefault(lstBatchDetails[0].ID.ToString());
+                    string charges = "";
                     // When the batch has no processed rows, the sums come back as one row of nulls;
-                    // RD then stays empty and the rebate cell is cleared to blank text.
+                    // charges then stays empty and the rebate cell is cleared to blank text.
                     if (batchRebDfs.Count > 0 && batchRebDfs[0].Rebate != null)
                     {
                         // A stored value of exactly "0.0" prints as plain 0. Any other value is
                         // reformatted to two decimals, so "12.5" prints as "12.50".
                         if (batchRebDfs[0].Rebate == "0.0")
                         {
-                            RD = "Rebate 0,";
+                            charges = "Rebate 0,";
                         }
                         else
                         {
-                            RD = "Rebate " + float.Parse(batchRebDfs[0].Rebate).ToString("0.00") + ",";
+                            charges = "Rebate " + float.Parse(batchRebDfs[0].Rebate).ToString("0.00") + ",";
                         }
                         if (batchRebDfs[0].Default_Fee == "0.0")
                         {
-                            RD += "Default Fee 0";
+                            charges += "Default Fee 0";
                         }
                         else
                         {
-                            RD += "Default Fee " + float.Parse(batchRebDfs[0].Default_Fee).ToString("0.00");
+                            charges += "Default Fee " + float.Parse(batchRebDfs[0].Default_Fee).ToString("0.00");
                         }
                     }
 
@@ -240,36 +239,36 @@ namespace SymeDex
                     string numbertoword = (new clsGeneral()).ConvertNumbertoWords(lstBatchDetails[0].TotalAmount) + " Only";
                     if (lstGeneralSettings[0].PaySlipCounterFoil)
                     {
-                        sheet.Range["H" + (8 + ct)].Text = numbertoword;
-                        sheet.Range["J" + (11 + ct)].Text = RD;
+                        sheet.Range["H" + (8 + rowOffset)].Text = numbertoword;
+                        sheet.Range["J" + (11 + rowOffset)].Text = charges;
                     }
                     else
                     {
-                        sheet.Range["B" + (8 + ct)].Text = numbertoword;
-                        sheet.Range["D" + (11 + ct)].Text = RD;
+                        sheet.Range["B" + (8 + rowOffset)].Text = numbertoword;
+                        sheet.Range["D" + (11 + rowOffset)].Text = charges;
                     }
                     if (lstGeneralSettings[0].PaySlipCounterFoil)
                     {
                         if (numbertoword.Length > 35)
                         {
-                            sheet.Range["B" + (9 + ct)].Text = numbertoword.Substring(0, (numbertoword.Substring(0, 32).LastIndexOf(' ')));
-                            sheet.Range["A" + (10 + ct)].Text = numbertoword.Substring(numbertoword.Substring(0, 32).LastIndexOf(' '));
+                            sheet.Range["B" + (9 + rowOffset)].Text = numbertoword.Substring(0, (numbertoword.Substring(0, 32).LastIndexOf(' ')));
+                            sheet.Range["A" + (10 + rowOffset)].Text = numbertoword.Substring(numbertoword.Substring(0, 32).LastIndexOf(' '));
                         }
                         else
                         {
-                            sheet.Range["B" + (9 + ct)].Text = numbertoword;
+                            sheet.Range["B" + (9 + rowOffset)].Text = numbertoword;
                         }
                     }
                     if (lstGeneralSettings[0].PaySlipCounterFoil)
                     {
                         // Counterfoil layout shows the figures in two places, M and D. The
                         // no-counterfoil layout has a single figures cell, G.
-                        sheet.Range["M" + (8 + ct)].Text = "₹ " + lstBatchDetails[0].TotalAmount + "/_";
-                        sheet.Range["D" + (10 + ct)].Text = "₹ " + lstBatchDetails[0].TotalAmount + "/_";
+                        sheet.Range["M" + (8 + rowOffset)].Text = "₹ " + lstBatchDetails[0].TotalAmount + "/_";
+                        sheet.Range["D" + (10 + rowOffset)].Text = "₹ " + lstBatchDetails[0].TotalAmount + "/_";
                     }
                     else
                     {
-                        sheet.Range["G" + (8 + ct)].Text = "₹ " + lstBatchDetails[0].TotalAmount + "/_";
+                        sheet.Range["G" + (8 + rowOffset)].Text = "₹ " + lstBatchDetails[0].TotalAmount + "/_";
                     }
 
                     if (lstGeneralSettings != null && lstGeneralSettings.Count > 0)
@@ -297,17 +296,15 @@ namespace SymeDex
                         {
                             // With the counterfoil, the label is written to both the slip (H) and
                             // the counterfoil (B), one row apart.
-                            sheet.Range["H" + (6 + ct)].Text = left;
-                            sheet.Range["B" + (5 + ct)].Text = left;
+                            sheet.Range["H" + (6 + rowOffset)].Text = left;
+                            sheet.Range["B" + (5 + rowOffset)].Text = left;
                         }
                         else
                         {
-                            sheet.Range["B" + (6 + ct)].Text = left;
+                            sheet.Range["B" + (6 + rowOffset)].Text = left;
                         }
                     }
                 }
-                lstBatchDetails = null;
-                lstBatchDetails = null;
             }
 
             // The template choice made above also decides the print orientation.
@@ -324,11 +321,10 @@ namespace SymeDex
         }
 
         /// <summary>
-        /// orientation true prints landscape, which the counterfoil layout uses; false prints
-        /// portrait. The sheet is rendered to a single PDF page and printed without showing a print
-        /// dialog.
+        /// Landscape is for the counterfoil layout, portrait for the other. The sheet is rendered
+        /// to a single PDF page and printed without showing a print dialog.
         /// </summary>
-        private void PrintSheet(IWorksheet sheet, bool orientation)
+        private void PrintSheet(IWorksheet sheet, bool landscape)
         {
             PdfViewerControl pdfViewer = new PdfViewerControl();
             MemoryStream stream = new MemoryStream();
@@ -343,7 +339,7 @@ namespace SymeDex
             pdfDocument.Save(stream);
             pdfViewer.Load(stream);
             PdfViewerPrinterSettings printerSettings = new PdfViewerPrinterSettings();
-            if (orientation)
+            if (landscape)
             {
                 printerSettings.PageOrientation = PdfViewerPrintOrientation.Landscape;
             }
