@@ -61,7 +61,7 @@ namespace Syncfusion.Windows.Forms.SpreadsheetHelper
         private SparkLine GetSfSparkline(SpreadsheetColumn column)
         {
             var sfSparkLine = new SparkLine();
-            var sparkline = column.SparklineGroup;
+            var sparklineGroup = column.SparklineGroup;
             // Only Line and Column map directly; every other sparkline type is drawn as Area.
             SparklineType type = column.SparklineGroup.SparklineType;
 
@@ -80,38 +80,38 @@ namespace Syncfusion.Windows.Forms.SpreadsheetHelper
 
             // Each marker kind and its colour are copied only when enabled; otherwise the
             // SparkLine keeps its default for that marker.
-            if (sparkline.ShowHighPoint)
+            if (sparklineGroup.ShowHighPoint)
             {
-                sfSparkLine.Markers.ShowHighPoint = sparkline.ShowHighPoint;
-                sfSparkLine.Markers.HighPointColor = new BrushInfo(sparkline.HighPointColor);
+                sfSparkLine.Markers.ShowHighPoint = sparklineGroup.ShowHighPoint;
+                sfSparkLine.Markers.HighPointColor = new BrushInfo(sparklineGroup.HighPointColor);
             }
 
-            if (sparkline.ShowLowPoint)
+            if (sparklineGroup.ShowLowPoint)
             {
-                sfSparkLine.Markers.ShowLowPoint = sparkline.ShowLowPoint;
-                sfSparkLine.Markers.LowPointColor = new BrushInfo(sparkline.LowPointColor);
+                sfSparkLine.Markers.ShowLowPoint = sparklineGroup.ShowLowPoint;
+                sfSparkLine.Markers.LowPointColor = new BrushInfo(sparklineGroup.LowPointColor);
             }
 
-            if (sparkline.ShowNegativePoint)
+            if (sparklineGroup.ShowNegativePoint)
             {
-                sfSparkLine.Markers.ShowNegativePoint = sparkline.ShowNegativePoint;
-                sfSparkLine.Markers.NegativePointColor = new BrushInfo(sparkline.NegativePointColor);
+                sfSparkLine.Markers.ShowNegativePoint = sparklineGroup.ShowNegativePoint;
+                sfSparkLine.Markers.NegativePointColor = new BrushInfo(sparklineGroup.NegativePointColor);
             }
 
-            if (sparkline.ShowFirstPoint)
+            if (sparklineGroup.ShowFirstPoint)
             {
-                sfSparkLine.Markers.ShowStartPoint = sparkline.ShowFirstPoint;
-                sfSparkLine.Markers.StartPointColor = new BrushInfo(sparkline.FirstPointColor);
+                sfSparkLine.Markers.ShowStartPoint = sparklineGroup.ShowFirstPoint;
+                sfSparkLine.Markers.StartPointColor = new BrushInfo(sparklineGroup.FirstPointColor);
             }
 
-            if (sparkline.ShowLastPoint)
+            if (sparklineGroup.ShowLastPoint)
             {
-                sfSparkLine.Markers.ShowEndPoint = sparkline.ShowLastPoint;
-                sfSparkLine.Markers.EndPointColor = new BrushInfo(sparkline.LastPointColor);
+                sfSparkLine.Markers.ShowEndPoint = sparklineGroup.ShowLastPoint;
+                sfSparkLine.Markers.EndPointColor = new BrushInfo(sparklineGroup.LastPointColor);
             }
 
-            sfSparkLine.Markers.ShowMarker = sparkline.ShowMarkers;
-            sfSparkLine.Markers.MarkerColor = new BrushInfo(sparkline.MarkersColor);
+            sfSparkLine.Markers.ShowMarker = sparklineGroup.ShowMarkers;
+            sfSparkLine.Markers.MarkerColor = new BrushInfo(sparklineGroup.MarkersColor);
             sfSparkLine.Source = GetItemsSource(column);
 
             return sfSparkLine;
